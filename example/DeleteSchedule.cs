@@ -1,4 +1,4 @@
-#:project ../src/GalvaVex/Project1/CLScheduleHandling.csproj
+#:project ../src/CLScheduleHandling/CLScheduleHandling.csproj
 using CLScheduleHandling;
 
 foreach (string id in args)
